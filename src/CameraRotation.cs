@@ -1,0 +1,22 @@
+using UnityEngine;
+
+public class CameraRotation : MonoBehaviour {
+	
+	public Transform target;
+	public float speed = 1.0f;
+	public float distance = 5.0f;
+	public float angle = 4f;
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		transform.LookAt (target);
+		// After LookAt, local right is sideways to the target, so this step circles it, 0.9 units
+		// per frame.
+		transform.Translate (Vector3.right * 0.9f);
+	}
+}

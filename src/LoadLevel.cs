@@ -1,0 +1,432 @@
+using UnityEngine;
+
+/// <summary>
+/// NGUI level select. The L sprites look like lock icons and the U sprites unlocked ones; the
+/// Update branches switch them from the saved progress.
+/// </summary>
+public class LoadLevel : MonoBehaviour {
+    
+	/// <summary>
+	/// This var is separate from LevelGUI.var; whatever reads the level must read the class that
+	/// set it.
+	/// </summary>
+	public static int var;
+
+    public UISprite spriteL2;
+    public UISprite spriteU2;
+
+    public UISprite spriteL3;
+    public UISprite spriteU3;
+
+    public UISprite spriteL4;
+    public UISprite spriteU4;
+
+
+    public UISprite spriteL5;
+    public UISprite spriteU5;
+
+    public UISprite spriteL6;
+    public UISprite spriteU6;
+
+    public UISprite spriteL7;
+    public UISprite spriteU7;
+
+    public UISprite spriteL8;
+    public UISprite spriteU8;
+
+    public UISprite spriteL9;
+    public UISprite spriteU9;
+
+    public UISprite spriteL10;
+    public UISprite spriteU10;
+
+    public UISprite spriteL11;
+    public UISprite spriteU11;
+
+    public UISprite spriteL12;
+    public UISprite spriteU12;
+
+	int check1;
+	int check2;
+	int check3;
+	int check4;
+	int check5;
+	int check6;
+	int check7;
+	int check8;
+	int check9;
+	int check10;
+	int check11;
+	int check12;
+
+
+	// Use this for initialization
+	void Start () {
+		
+		// Every time this menu starts, the selection resets to level 1 until a load button is
+		// pressed.
+		var = 1;
+        
+        PlayerPrefs.SetInt("Level 1", 1);
+        
+       
+	    
+	}
+	
+	// Update is called once per frame
+	void Update () {
+
+		// Reads all twelve keys every frame; each missing key reads as 0.
+		check1 = PlayerPrefs.GetInt("Level 1");
+		check2 = PlayerPrefs.GetInt("Level 2");
+		check3 = PlayerPrefs.GetInt("Level 3");
+		check4 = PlayerPrefs.GetInt("Level 4");
+		check5 = PlayerPrefs.GetInt("Level 5");
+		check6 = PlayerPrefs.GetInt("Level 6");
+		check7 = PlayerPrefs.GetInt("Level 7");
+		check8 = PlayerPrefs.GetInt("Level 8");
+		check9 = PlayerPrefs.GetInt("Level 9");
+		check10 = PlayerPrefs.GetInt("Level 10");
+		check11 = PlayerPrefs.GetInt("Level 11");
+		check12 = PlayerPrefs.GetInt("Level 12");
+
+        // The chain tests from the lowest key up and only the first match runs. Level 1's key is
+        // set in Start, so this branch runs whenever it holds, and the branches below can only run
+        // if that key is not 1.
+        if (check1 == 1)
+        {
+
+            Debug.Log(check1);
+            spriteU2.enabled = false;
+            spriteU3.enabled = false;
+            spriteU4.enabled = false;
+            spriteU5.enabled = false;
+            spriteU6.enabled = false;
+            spriteU7.enabled = false;
+            spriteU8.enabled = false;
+            spriteU9.enabled = false;
+            spriteU10.enabled = false;
+            spriteU11.enabled = false;
+            spriteU12.enabled = false;
+
+
+            spriteL2.enabled = true;
+            spriteL3.enabled = true;
+            spriteL4.enabled = true;
+            spriteL5.enabled = true;
+            spriteL6.enabled = true;
+            spriteL7.enabled = true;
+            spriteL8.enabled = true;
+            spriteL9.enabled = true;
+            spriteL10.enabled = true;
+            spriteL11.enabled = true;
+            spriteL12.enabled = true;
+            
+        }
+
+		else if(check2 == 2){
+                Debug.Log(check2);
+                spriteU2.enabled = true;
+
+                spriteL2.enabled = false;
+                spriteL3.enabled = true;
+                spriteL4.enabled = true;
+                spriteL5.enabled = true;
+                spriteL6.enabled = true;
+                spriteL7.enabled = true;
+                spriteL8.enabled = true;
+                spriteL9.enabled = true;
+                spriteL10.enabled = true;
+                spriteL11.enabled = true;
+                spriteL12.enabled = true;
+
+                spriteU3.enabled = false;
+                spriteU4.enabled = false;
+                spriteU5.enabled = false;
+                spriteU6.enabled = false;
+                spriteU7.enabled = false;
+                spriteU8.enabled = false;
+                spriteU9.enabled = false;
+                spriteU10.enabled = false;
+                spriteU11.enabled = false;
+                spriteU12.enabled = false;
+		}
+
+		else if(check3 == 3){
+			Debug.Log(check3);
+			spriteL3.enabled = true;
+			spriteL4.enabled = true;
+			spriteL5.enabled = true;
+			spriteL6.enabled = true;
+			spriteL7.enabled = true;
+			spriteL8.enabled = true;
+			spriteL9.enabled = true;
+			spriteL10.enabled = true;
+			spriteL11.enabled = true;
+			spriteL12.enabled = true;
+            
+
+           
+		}
+		else if(check4 == 4){
+
+			spriteL3.enabled = true;
+			spriteL4.enabled = true;
+			spriteL5.enabled = true;
+			spriteL6.enabled = true;
+			spriteL7.enabled = true;
+			spriteL8.enabled = true;
+			spriteL9.enabled = true;
+			spriteL10.enabled = true;
+			spriteL11.enabled = true;
+			spriteL12.enabled = true;
+            
+            
+		}
+		else if(check5 == 5){
+
+			spriteL3.enabled = true;
+			spriteL4.enabled = true;
+			spriteL5.enabled = true;
+			spriteL6.enabled = true;
+			spriteL7.enabled = true;
+			spriteL8.enabled = true;
+			spriteL9.enabled = true;
+			spriteL10.enabled = true;
+			spriteL11.enabled = true;
+			spriteL12.enabled = true;
+            
+            
+		}
+		else if(check6 == 6){
+
+			spriteL3.enabled = true;
+			spriteL4.enabled = true;
+			spriteL5.enabled = true;
+			spriteL6.enabled = true;
+			spriteL7.enabled = true;
+			spriteL8.enabled = true;
+			spriteL9.enabled = true;
+			spriteL10.enabled = true;
+			spriteL11.enabled = true;
+			spriteL12.enabled = true;
+            
+            
+		}
+		else if(check7 == 7){
+    
+			spriteL3.enabled = true;
+			spriteL4.enabled = true;
+			spriteL5.enabled = true;
+			spriteL6.enabled = true;
+			spriteL7.enabled = true;
+			spriteL8.enabled = true;
+			spriteL9.enabled = true;
+			spriteL10.enabled = true;
+			spriteL11.enabled = true;
+			spriteL12.enabled = true;
+            
+		}
+		else if(check8 == 8){
+
+			spriteL8.enabled = true;
+			spriteL9.enabled = true;
+			spriteL10.enabled = true;
+			spriteL11.enabled = true;
+			spriteL12.enabled = true;
+            
+            
+		}
+
+		else if(check9 == 9){
+
+			spriteL8.enabled = true;
+			spriteL9.enabled = true;
+			spriteL10.enabled = true;
+			spriteL11.enabled = true;
+			spriteL12.enabled = true;
+            
+            
+		}
+
+		else if(check10 == 10){
+
+			spriteL9.enabled = true;
+			spriteL10.enabled = true;
+			spriteL11.enabled = true;
+			spriteL12.enabled = true;
+            
+            
+		}
+
+		else if(check11 == 11){
+
+			spriteL11.enabled = true;
+			spriteL12.enabled = true;
+            
+		}
+
+		else if(check12 == 12){
+			spriteL12.enabled = true;
+            
+            
+
+		}
+		
+	}
+
+	void Awake () {
+		
+	}
+	
+	public void Setup(){
+
+	}
+	
+	//for level 1
+	
+	public void loadLevel1(){
+		
+		var = 1;
+		
+		Application.LoadLevel("scene1");
+		
+	}
+
+	
+	//for level 2
+	
+	public void loadLevel2(){
+		var = 2;
+		
+		
+		
+		Application.LoadLevel("scene1");
+		
+		
+	}
+
+	
+	//for level 3
+	
+	public void loadLevel3(){
+		var = 3;
+		
+		
+		
+		Application.LoadLevel("scene1");
+		
+		
+	}
+
+	
+	//for level 4
+	
+	public void loadLevel4(){
+		var = 4;
+		
+		
+		
+		Application.LoadLevel("scene1");
+		
+		
+	}
+
+	
+	//for level 5
+	
+	public void loadLevel5(){
+		var = 5;
+		
+		
+		
+		Application.LoadLevel("scene1");
+		
+		
+	}
+
+	
+	//for level 6
+	
+	public void loadLevel6(){
+		var = 6;
+		
+		
+		
+		Application.LoadLevel("scene1");
+		
+		
+	}
+
+	
+	//for level 7
+	
+	public void loadLevel7(){
+		var = 7;
+		
+		
+		
+		Application.LoadLevel("scene1");
+		
+		
+	}
+
+	
+	//for level 8
+	
+	public void loadLevel8(){
+		var = 8;
+		
+		
+		
+		Application.LoadLevel("scene1");
+		
+		
+	}
+
+	
+	//for level 9
+	
+	public void loadLevel9(){
+		var = 9;
+		
+		
+	
+		Application.LoadLevel("scene1");
+		
+	
+	}
+	//for level 10
+	
+	public void loadLevel10(){
+		var = 10;
+		
+		
+	
+		Application.LoadLevel("scene1");
+		
+	
+	}
+
+	//for level 11
+	
+	public void loadLevel11(){
+		var = 11;
+		
+		
+	
+		Application.LoadLevel("scene1");
+		
+		
+	}
+	//for level 12
+	public void loadLevel12(){
+		var = 12;
+		
+		
+		Application.LoadLevel("scene1");
+		
+		
+	}
+
+}
