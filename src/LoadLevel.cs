@@ -7,10 +7,9 @@ using UnityEngine;
 public class LoadLevel : MonoBehaviour {
     
 	/// <summary>
-	/// This var is separate from LevelGUI.var; whatever reads the level must read the class that
-	/// set it.
+	/// The chosen level, kept in LevelGUI.var, which sceneManager reads after "scene1" loads.
 	/// </summary>
-	public static int var;
+	public static int var { get { return LevelGUI.var; } set { LevelGUI.var = value; } }
 
     public UISprite spriteL2;
     public UISprite spriteU2;
@@ -90,9 +89,8 @@ public class LoadLevel : MonoBehaviour {
 		check11 = PlayerPrefs.GetInt("Level 11");
 		check12 = PlayerPrefs.GetInt("Level 12");
 
-        // The chain tests from the lowest key up and only the first match runs. Level 1's key is
-        // set in Start, so this branch runs whenever it holds, and the branches below can only run
-        // if that key is not 1.
+        // Level 1's key is set in Start, so this branch first shows every level locked. Levels are
+        // unlocked in order, so each later branch that holds shows its level unlocked.
         if (check1 == 1)
         {
 
@@ -124,7 +122,7 @@ public class LoadLevel : MonoBehaviour {
             
         }
 
-		else if(check2 == 2){
+		if(check2 == 2){
                 Debug.Log(check2);
                 spriteU2.enabled = true;
 
@@ -152,9 +150,10 @@ public class LoadLevel : MonoBehaviour {
                 spriteU12.enabled = false;
 		}
 
-		else if(check3 == 3){
+		if(check3 == 3){
+			spriteU3.enabled = true;
 			Debug.Log(check3);
-			spriteL3.enabled = true;
+			spriteL3.enabled = false;
 			spriteL4.enabled = true;
 			spriteL5.enabled = true;
 			spriteL6.enabled = true;
@@ -168,10 +167,11 @@ public class LoadLevel : MonoBehaviour {
 
            
 		}
-		else if(check4 == 4){
+		if(check4 == 4){
+			spriteU4.enabled = true;
 
-			spriteL3.enabled = true;
-			spriteL4.enabled = true;
+			spriteL3.enabled = false;
+			spriteL4.enabled = false;
 			spriteL5.enabled = true;
 			spriteL6.enabled = true;
 			spriteL7.enabled = true;
@@ -183,11 +183,12 @@ public class LoadLevel : MonoBehaviour {
             
             
 		}
-		else if(check5 == 5){
+		if(check5 == 5){
+			spriteU5.enabled = true;
 
-			spriteL3.enabled = true;
-			spriteL4.enabled = true;
-			spriteL5.enabled = true;
+			spriteL3.enabled = false;
+			spriteL4.enabled = false;
+			spriteL5.enabled = false;
 			spriteL6.enabled = true;
 			spriteL7.enabled = true;
 			spriteL8.enabled = true;
@@ -198,12 +199,13 @@ public class LoadLevel : MonoBehaviour {
             
             
 		}
-		else if(check6 == 6){
+		if(check6 == 6){
+			spriteU6.enabled = true;
 
-			spriteL3.enabled = true;
-			spriteL4.enabled = true;
-			spriteL5.enabled = true;
-			spriteL6.enabled = true;
+			spriteL3.enabled = false;
+			spriteL4.enabled = false;
+			spriteL5.enabled = false;
+			spriteL6.enabled = false;
 			spriteL7.enabled = true;
 			spriteL8.enabled = true;
 			spriteL9.enabled = true;
@@ -213,13 +215,14 @@ public class LoadLevel : MonoBehaviour {
             
             
 		}
-		else if(check7 == 7){
+		if(check7 == 7){
+			spriteU7.enabled = true;
     
-			spriteL3.enabled = true;
-			spriteL4.enabled = true;
-			spriteL5.enabled = true;
-			spriteL6.enabled = true;
-			spriteL7.enabled = true;
+			spriteL3.enabled = false;
+			spriteL4.enabled = false;
+			spriteL5.enabled = false;
+			spriteL6.enabled = false;
+			spriteL7.enabled = false;
 			spriteL8.enabled = true;
 			spriteL9.enabled = true;
 			spriteL10.enabled = true;
@@ -227,9 +230,10 @@ public class LoadLevel : MonoBehaviour {
 			spriteL12.enabled = true;
             
 		}
-		else if(check8 == 8){
+		if(check8 == 8){
+			spriteU8.enabled = true;
 
-			spriteL8.enabled = true;
+			spriteL8.enabled = false;
 			spriteL9.enabled = true;
 			spriteL10.enabled = true;
 			spriteL11.enabled = true;
@@ -238,10 +242,11 @@ public class LoadLevel : MonoBehaviour {
             
 		}
 
-		else if(check9 == 9){
+		if(check9 == 9){
+			spriteU9.enabled = true;
 
-			spriteL8.enabled = true;
-			spriteL9.enabled = true;
+			spriteL8.enabled = false;
+			spriteL9.enabled = false;
 			spriteL10.enabled = true;
 			spriteL11.enabled = true;
 			spriteL12.enabled = true;
@@ -249,25 +254,28 @@ public class LoadLevel : MonoBehaviour {
             
 		}
 
-		else if(check10 == 10){
+		if(check10 == 10){
+			spriteU10.enabled = true;
 
-			spriteL9.enabled = true;
-			spriteL10.enabled = true;
+			spriteL9.enabled = false;
+			spriteL10.enabled = false;
 			spriteL11.enabled = true;
 			spriteL12.enabled = true;
             
             
 		}
 
-		else if(check11 == 11){
+		if(check11 == 11){
+			spriteU11.enabled = true;
 
-			spriteL11.enabled = true;
+			spriteL11.enabled = false;
 			spriteL12.enabled = true;
             
 		}
 
-		else if(check12 == 12){
-			spriteL12.enabled = true;
+		if(check12 == 12){
+			spriteU12.enabled = true;
+			spriteL12.enabled = false;
             
             
 

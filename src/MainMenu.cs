@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Its public methods are meant for UI button callbacks; sound and moreGames do nothing when
-/// called.
+/// Its public methods are meant for UI button callbacks; sound and moreGames do what the same
+/// buttons do in MenuGUI.
 /// </summary>
 public class MainMenu : MonoBehaviour
 {   
@@ -28,12 +28,13 @@ public class MainMenu : MonoBehaviour
 
     public void sound()
     {
-    
+        MenuGUI.soundGameGlobal = !audio.isPlaying;
+        if (MenuGUI.soundGameGlobal) audio.Play(); else audio.Pause();
     }
 
     public void moreGames()
     {
-    
+        Application.OpenURL("https://play.google.com/store/search?q=examplegamestudio");
     }
     
 
