@@ -150,7 +150,6 @@ namespace UnityEngine
 	{
 		public Rect rect = new Rect(0, 0, 1, 1);
 		public float orthographicSize = 5;
-		public float fieldOfView = 60;
 		/// <summary>The material its image effect last blitted through.</summary>
 		public Material imageEffect;
 
@@ -165,13 +164,13 @@ namespace UnityEngine
 			}
 		}
 
-		/// <summary>A plain perspective projection onto the whole screen, in pixels from the bottom left.</summary>
+		/// <summary>A plain 60 degree perspective onto the whole screen, in pixels from the bottom left.</summary>
 		public Vector3 WorldToScreenPoint(Vector3 p)
 		{
 			Quaternion back = transform.rotation;
 			back.w = -back.w;
 			Vector3 v = back * (p - transform.position);
-			float f = Screen.height / 2f / (float)Math.Tan(fieldOfView * Mathf.Deg2Rad / 2);
+			float f = Screen.height / 2f / (float)Math.Tan(30 * Mathf.Deg2Rad);
 			return new Vector3(Screen.width / 2f + v.x / v.z * f, Screen.height / 2f + v.y / v.z * f, v.z);
 		}
 	}
