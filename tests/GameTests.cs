@@ -125,8 +125,9 @@ public class GameTests
 	{
 		Start();
 		Run("click PlayStyle", "frames 1");
-		Rect lockRect = GUI.drawn.Find(d => d.name == "lockText1").screen;
-		GUI.click = new Vector2(lockRect.x + 1, lockRect.y + 1);
+		Assert.True(Drawn("lockText1"));
+		Rect button = Find("LevelGUI").GetComponent<LevelGUI>().PlayR1;
+		GUI.click = new Vector2((button.x + 1) * 1.5f, (button.y + 1) * 1.5f);
 		Run("frames 2");
 		Assert.Equal("menu", Engine.scene);
 		Assert.False(Drawn("PlayStyle1"));
