@@ -15,8 +15,8 @@ public class CameraRotation : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		transform.LookAt (target);
-		// After LookAt, local right is sideways to the target, so this step circles it, 0.9 units
-		// per frame.
-		transform.Translate (Vector3.right * 0.9f);
+		// After LookAt, local right is sideways to the target, so this step circles it, speed units
+		// per second.
+		transform.Translate (Vector3.right * speed * Time.deltaTime);
 	}
 }

@@ -88,9 +88,10 @@ if (CFInput.GetButton("Pause"))
 				}
 				
 				// Resume is detected only when GameOverGUI.pause has gone false, and audio
-				// restarts only when game sound is enabled.
+				// restarts only when game sound is enabled and the engine sound was playing.
 				if(gamepause==true && GameOverGUI.pause==false && MenuGUI.soundGameGlobal==true)
 				{
+				if(soundOn)
 				audio.Play();
 				gamepause = false;
 				}
@@ -104,7 +105,7 @@ if (CFInput.GetButton("Pause"))
 	// when off.
 	rotor.transform.Rotate(Vector3.up * (rotorSpeed * Time.deltaTime));
 
-		if(!GameOverGUI.levelComplete)
+		if(!GameOverGUI.levelComplete && !GameOverGUI.gameOverCHeck)
 		{
 		if(engStart){		
 			rotorSpeed = 1000;

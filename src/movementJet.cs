@@ -80,7 +80,7 @@ public class movementJet : MonoBehaviour
 		
 
 		
-		if(!GameOverGUI.levelComplete)
+		if(!GameOverGUI.levelComplete && !GameOverGUI.gameOverCHeck)
 		{
 		if(forwardnBackward.engStart)
 		{
@@ -105,6 +105,7 @@ public class movementJet : MonoBehaviour
 	
 	void OnCollisionEnter(Collision other)
 	{
+		if(GameOverGUI.gameOverCHeck) return;
 		if( other.transform.tag != "heliLanding")
 		{
 			

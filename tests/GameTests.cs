@@ -138,11 +138,12 @@ public class GameTests
 	{
 		PlayerPrefs.path = prefs;
 		PlayerPrefs.SetInt("Level 2", 2);
+		PlayerPrefs.SetInt("Level 3", 3);
 		Start();
 		Run("call MainMenu.loadLevels", "frames 1");
 		LoadLevel select = Find("LevelGUI").GetComponent<LoadLevel>();
-		Assert.True(select.spriteU2.enabled && !select.spriteL2.enabled);
-		Assert.True(select.spriteL3.enabled && !select.spriteU3.enabled && select.spriteL12.enabled && !select.spriteU12.enabled);
+		Assert.True(select.spriteU2.enabled && !select.spriteL2.enabled && select.spriteU3.enabled && !select.spriteL3.enabled);
+		Assert.True(select.spriteL4.enabled && !select.spriteU4.enabled && select.spriteL12.enabled && !select.spriteU12.enabled);
 		Run("call LoadLevel.loadLevel3", "frames 1");
 		Assert.Equal(Pos("landingpoint3"), Pos("heli3"));
 		Assert.Equal(Pos("playerPoint5"), Pos("player"));
@@ -255,6 +256,10 @@ public class GameTests
 		Run("click resumeT", "frames 1");
 		Assert.Equal(1, Time.timeScale);
 		Assert.True(Find("player").audio.isPlaying && Find("TouchController"));
+		EngineOn();
+		Pause();
+		Run("click resumeT", "frames 1");
+		Assert.False(Find("player").audio.isPlaying);
 		Pause();
 		Run("click quitT", "click yesT");
 		Assert.True(Engine.quit);
@@ -280,7 +285,10 @@ public class GameTests
 		Assert.True(GameOverGUI.gameOverCHeck);
 		Assert.Contains("sound: player plays clip", output.ToString());
 		Assert.NotNull(Find("explosion(Clone)"));
-		Run("frames 245");
+		Vector3 at = Pos("player");
+		Run("press Fire1", "frames 5", "release Fire1");
+		Assert.Equal(at, Pos("player"));
+		Run("frames 240");
 		Assert.NotNull(Find("player"));
 		Assert.False(Drawn("gameOverT"));
 		Run("frames 10");
