@@ -53,12 +53,12 @@ public class GameOverGUI : MonoBehaviour {
 	/// <summary>
 	/// These static flags are set from outside. Start resets the first two but never pause.
 	/// </summary>
-	public static bool gameOverCHeck;
+	public static bool gameOverCheck;
 	public static bool levelComplete;
 	public static bool pause;
 	
 	bool gOverGUI;
-	bool leveGui;
+	bool levelGui;
 	#endregion
 	
 	float wX;
@@ -85,16 +85,16 @@ public class GameOverGUI : MonoBehaviour {
 		UnityEngine.Advertisements.Advertisement.Initialize("YOUR_UNITY_ADS_GAME_ID", false);
 		
 		gOverGUI = false;
-		gameOverCHeck = false;
+		gameOverCheck = false;
 		
-		leveGui = false;
+		levelGui = false;
 		levelComplete = false;
 	}
 	
 	void Update ()
 	{
 		
-	if(gameOverCHeck)
+	if(gameOverCheck)
 		{
 			timer -= Time.deltaTime;
 			
@@ -111,7 +111,7 @@ public class GameOverGUI : MonoBehaviour {
 			
 			if(timer <= 0)
 			{
-			leveGui = true;
+			levelGui = true;
 			}
 		}
 	}
@@ -151,7 +151,7 @@ public class GameOverGUI : MonoBehaviour {
 		}
 	#endregion
 	#region level complete
-		if(leveGui)
+		if(levelGui)
 		{
 			
 			if(adToggle && HZInterstitialAd.isAvailable("default"))

@@ -105,7 +105,7 @@ if (CFInput.GetButton("Pause"))
 	// when off.
 	rotor.transform.Rotate(Vector3.up * (rotorSpeed * Time.deltaTime));
 
-		if(!GameOverGUI.levelComplete && !GameOverGUI.gameOverCHeck)
+		if(!GameOverGUI.levelComplete && !GameOverGUI.gameOverCheck)
 		{
 		if(engStart){		
 			rotorSpeed = 1000;

@@ -80,7 +80,7 @@ public class movementJet : MonoBehaviour
 		
 
 		
-		if(!GameOverGUI.levelComplete && !GameOverGUI.gameOverCHeck)
+		if(!GameOverGUI.levelComplete && !GameOverGUI.gameOverCheck)
 		{
 		if(forwardnBackward.engStart)
 		{
@@ -105,7 +105,7 @@ public class movementJet : MonoBehaviour
 	
 	void OnCollisionEnter(Collision other)
 	{
-		if(GameOverGUI.gameOverCHeck) return;
+		if(GameOverGUI.gameOverCheck) return;
 		if( other.transform.tag != "heliLanding")
 		{
 			
@@ -117,7 +117,7 @@ public class movementJet : MonoBehaviour
 	    GameObject explose = Instantiate(explosion,transform.position, Quaternion.identity) as GameObject;
 			
 	    
-	    GameOverGUI.gameOverCHeck = true;
+	    GameOverGUI.gameOverCheck = true;
 	    
 		// Removes the craft after 5 s and the explosion after 10 s.
 		Destroy(gameObject,5);

@@ -281,8 +281,8 @@ public class GameTests
 		Level(1);
 		EngineOn();
 		Run("stick 0 1");
-		for (int i = 0; i < 200 && !GameOverGUI.gameOverCHeck; i++) Run("frames 1");
-		Assert.True(GameOverGUI.gameOverCHeck);
+		for (int i = 0; i < 200 && !GameOverGUI.gameOverCheck; i++) Run("frames 1");
+		Assert.True(GameOverGUI.gameOverCheck);
 		Assert.Contains("sound: player plays clip", output.ToString());
 		Assert.NotNull(Find("explosion(Clone)"));
 		Vector3 at = Pos("player");
