@@ -11,7 +11,7 @@ public class LevelGUI : MonoBehaviour
     /// Chosen level number, read after "scene1" loads. It is static, so it survives the scene
     /// change.
     /// </summary>
-    public static int var;
+    public static int selectedLevel;
     /// <summary>
     /// All Rects are in 1280x800 design pixels; OnGUI scales them to the real screen.
     /// </summary>
@@ -137,8 +137,8 @@ public class LevelGUI : MonoBehaviour
         if (GUI.Button(PlayR, "", PlayStyle))
         {
 
-            // Every level reuses the same scene; only var tells it which level to set up.
-            var = 1;
+            // Every level reuses the same scene; only selectedLevel tells it which level to set up.
+            selectedLevel = 1;
 
 
 
@@ -163,7 +163,7 @@ public class LevelGUI : MonoBehaviour
             if (GUI.Button(PlayR1, "", PlayStyle1))
             {
 
-                var = 2;
+                selectedLevel = 2;
 
 
                 Application.LoadLevel("scene1");
@@ -183,7 +183,7 @@ public class LevelGUI : MonoBehaviour
             if (GUI.Button(PlayR2, "", PlayStyle2))
             {
 
-                var = 3;
+                selectedLevel = 3;
 
 
                 Application.LoadLevel("scene1");
@@ -203,7 +203,7 @@ public class LevelGUI : MonoBehaviour
             if (GUI.Button(PlayR3, "", PlayStyle3))
             {
 
-                var = 4;
+                selectedLevel = 4;
 
 
                 Application.LoadLevel("scene1");
@@ -223,7 +223,7 @@ public class LevelGUI : MonoBehaviour
             if (GUI.Button(PlayR4, "", PlayStyle4))
             {
 
-                var = 5;
+                selectedLevel = 5;
 
 
                 Application.LoadLevel("scene1");
@@ -244,7 +244,7 @@ public class LevelGUI : MonoBehaviour
             if (GUI.Button(PlayR5, "", PlayStyle5))
             {
 
-                var = 6;
+                selectedLevel = 6;
 
 
                 Application.LoadLevel("scene1");
@@ -265,7 +265,7 @@ public class LevelGUI : MonoBehaviour
             if (GUI.Button(PlayR6, "", PlayStyle6))
             {
 
-                var = 7;
+                selectedLevel = 7;
 
 
                 Application.LoadLevel("scene1");
@@ -286,7 +286,7 @@ public class LevelGUI : MonoBehaviour
             if (GUI.Button(PlayR7, "", PlayStyle7))
             {
 
-                var = 8;
+                selectedLevel = 8;
 
 
                 Application.LoadLevel("scene1");
@@ -307,7 +307,7 @@ public class LevelGUI : MonoBehaviour
             if (GUI.Button(PlayR8, "", PlayStyle8))
             {
 
-                var = 9;
+                selectedLevel = 9;
 
 
                 Application.LoadLevel("scene1");
@@ -328,7 +328,7 @@ public class LevelGUI : MonoBehaviour
             if (GUI.Button(PlayR9, "", PlayStyle9))
             {
 
-                var = 10;
+                selectedLevel = 10;
 
 
                 Application.LoadLevel("scene1");
@@ -349,7 +349,7 @@ public class LevelGUI : MonoBehaviour
             if (GUI.Button(PlayR10, "", PlayStyle10))
             {
 
-                var = 11;
+                selectedLevel = 11;
 
 
                 Application.LoadLevel("scene1");
@@ -372,7 +372,7 @@ public class LevelGUI : MonoBehaviour
             if (GUI.Button(PlayR11, "", PlayStyle11))
             {
 
-                var = 12;
+                selectedLevel = 12;
 
 
                 Application.LoadLevel("scene1");

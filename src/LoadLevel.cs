@@ -7,9 +7,10 @@ using UnityEngine;
 public class LoadLevel : MonoBehaviour {
     
 	/// <summary>
-	/// The chosen level, kept in LevelGUI.var, which sceneManager reads after "scene1" loads.
+	/// The chosen level, kept in LevelGUI.selectedLevel, which sceneManager reads after "scene1"
+	/// loads.
 	/// </summary>
-	public static int var { get { return LevelGUI.var; } set { LevelGUI.var = value; } }
+	public static int selectedLevel { get { return LevelGUI.selectedLevel; } set { LevelGUI.selectedLevel = value; } }
 
     public UISprite spriteL2;
     public UISprite spriteU2;
@@ -64,7 +65,7 @@ public class LoadLevel : MonoBehaviour {
 		
 		// Every time this menu starts, the selection resets to level 1 until a load button is
 		// pressed.
-		var = 1;
+		selectedLevel = 1;
         
         PlayerPrefs.SetInt("Level 1", 1);
         
@@ -295,7 +296,7 @@ public class LoadLevel : MonoBehaviour {
 	
 	public void loadLevel1(){
 		
-		var = 1;
+		selectedLevel = 1;
 		
 		Application.LoadLevel("scene1");
 		
@@ -305,7 +306,7 @@ public class LoadLevel : MonoBehaviour {
 	//for level 2
 	
 	public void loadLevel2(){
-		var = 2;
+		selectedLevel = 2;
 		
 		
 		
@@ -318,7 +319,7 @@ public class LoadLevel : MonoBehaviour {
 	//for level 3
 	
 	public void loadLevel3(){
-		var = 3;
+		selectedLevel = 3;
 		
 		
 		
@@ -331,7 +332,7 @@ public class LoadLevel : MonoBehaviour {
 	//for level 4
 	
 	public void loadLevel4(){
-		var = 4;
+		selectedLevel = 4;
 		
 		
 		
@@ -344,7 +345,7 @@ public class LoadLevel : MonoBehaviour {
 	//for level 5
 	
 	public void loadLevel5(){
-		var = 5;
+		selectedLevel = 5;
 		
 		
 		
@@ -357,7 +358,7 @@ public class LoadLevel : MonoBehaviour {
 	//for level 6
 	
 	public void loadLevel6(){
-		var = 6;
+		selectedLevel = 6;
 		
 		
 		
@@ -370,7 +371,7 @@ public class LoadLevel : MonoBehaviour {
 	//for level 7
 	
 	public void loadLevel7(){
-		var = 7;
+		selectedLevel = 7;
 		
 		
 		
@@ -383,7 +384,7 @@ public class LoadLevel : MonoBehaviour {
 	//for level 8
 	
 	public void loadLevel8(){
-		var = 8;
+		selectedLevel = 8;
 		
 		
 		
@@ -396,7 +397,7 @@ public class LoadLevel : MonoBehaviour {
 	//for level 9
 	
 	public void loadLevel9(){
-		var = 9;
+		selectedLevel = 9;
 		
 		
 	
@@ -407,7 +408,7 @@ public class LoadLevel : MonoBehaviour {
 	//for level 10
 	
 	public void loadLevel10(){
-		var = 10;
+		selectedLevel = 10;
 		
 		
 	
@@ -419,7 +420,7 @@ public class LoadLevel : MonoBehaviour {
 	//for level 11
 	
 	public void loadLevel11(){
-		var = 11;
+		selectedLevel = 11;
 		
 		
 	
@@ -429,7 +430,7 @@ public class LoadLevel : MonoBehaviour {
 	}
 	//for level 12
 	public void loadLevel12(){
-		var = 12;
+		selectedLevel = 12;
 		
 		
 		Application.LoadLevel("scene1");

@@ -3,8 +3,8 @@ using UnityEngine;
 
 
 /// <summary>
-/// Sets up the level chosen in LevelGUI.var. It moves player1 to a named spawn point and places the
-/// pad prefab on landingpoint objects.
+/// Sets up the level chosen in LevelGUI.selectedLevel. It moves player1 to a named spawn point and
+/// places the pad prefab on landingpoint objects.
 /// </summary>
 public class sceneManager : MonoBehaviour
 {
@@ -34,9 +34,9 @@ public class sceneManager : MonoBehaviour
 	
 	// Update is called once per frame
 	void Update () {
-		// Each branch sets var to -1, so a level is set up once and at most one branch runs per
-		// frame.
-		if(LevelGUI.var==1)
+		// Each branch sets LevelGUI.selectedLevel to -1, so a level is set up once and at most one
+		// branch runs per frame.
+		if(LevelGUI.selectedLevel==1)
 		{
 				// The int is appended to the string, giving "landingpoint1". The scene must
 				// contain that object, or Find returns null and the next line throws.
@@ -45,11 +45,11 @@ public class sceneManager : MonoBehaviour
 		        // The clone is renamed from the prefab's "(Clone)" name to "heliN".
 		        nextPointName.name = "heli1";
 		        sceneNumber = 1;
-		        LevelGUI.var = -1;
+		        LevelGUI.selectedLevel = -1;
 				
 			
 		}
-		if(LevelGUI.var == 2)
+		if(LevelGUI.selectedLevel == 2)
 		{
 			
 			// Levels 1, 6 and 10 do not move player1, so the craft keeps its current position
@@ -60,10 +60,10 @@ public class sceneManager : MonoBehaviour
 				nextPointName = (GameObject)Instantiate (prefab, NextPoint.transform.position, NextPoint.transform.rotation);
 		        nextPointName.name = "heli2";
 		        sceneNumber = 2;
-		        LevelGUI.var = -1;
+		        LevelGUI.selectedLevel = -1;
 			
 		}
-		if(LevelGUI.var == 3)
+		if(LevelGUI.selectedLevel == 3)
 		{
 			
 			playerIns = GameObject.Find("playerPoint5");
@@ -72,11 +72,11 @@ public class sceneManager : MonoBehaviour
 				nextPointName = (GameObject)Instantiate (prefab, NextPoint.transform.position, NextPoint.transform.rotation);
 		        nextPointName.name = "heli3";
 		        sceneNumber = 3;
-		        LevelGUI.var = -1;
+		        LevelGUI.selectedLevel = -1;
 			
 		}
 		
-		if(LevelGUI.var == 4)
+		if(LevelGUI.selectedLevel == 4)
 		{
 			
 			playerIns = GameObject.Find("playerPoint");
@@ -85,11 +85,11 @@ public class sceneManager : MonoBehaviour
 				nextPointName = (GameObject)Instantiate (prefab, NextPoint.transform.position, NextPoint.transform.rotation);
 		        nextPointName.name = "heli4";
 		        sceneNumber = 4;
-		        LevelGUI.var = -1;
+		        LevelGUI.selectedLevel = -1;
 			
 		}
 		
-		if(LevelGUI.var == 5)
+		if(LevelGUI.selectedLevel == 5)
 		{
 			
 			playerIns = GameObject.Find("playerPoint4");
@@ -98,11 +98,11 @@ public class sceneManager : MonoBehaviour
 				nextPointName = (GameObject)Instantiate (prefab, NextPoint.transform.position, NextPoint.transform.rotation);
 		        nextPointName.name = "heli5";
 		        sceneNumber = 5;
-		        LevelGUI.var = -1;
+		        LevelGUI.selectedLevel = -1;
 			
 		}
 		
-		if(LevelGUI.var == 6)
+		if(LevelGUI.selectedLevel == 6)
 		{
 			
 			
@@ -110,11 +110,11 @@ public class sceneManager : MonoBehaviour
 				nextPointName = (GameObject)Instantiate (prefab, NextPoint.transform.position, NextPoint.transform.rotation);
 		        nextPointName.name = "heli6";
 		        sceneNumber = 6;
-		        LevelGUI.var = -1;
+		        LevelGUI.selectedLevel = -1;
 			
 		}
 		
-		if(LevelGUI.var == 7)
+		if(LevelGUI.selectedLevel == 7)
 		{
 			playerIns = GameObject.Find("playerPoint2");
 			player1.transform.position = playerIns.transform.position;
@@ -124,11 +124,11 @@ public class sceneManager : MonoBehaviour
 				nextPointName = (GameObject)Instantiate (prefab, NextPoint.transform.position, NextPoint.transform.rotation);
 		        nextPointName.name = "heli7";
 		        sceneNumber = 7;
-		        LevelGUI.var = -1;
+		        LevelGUI.selectedLevel = -1;
 			
 		}
 		
-		if(LevelGUI.var == 8)
+		if(LevelGUI.selectedLevel == 8)
 		{
 			
 			playerIns = GameObject.Find("playerPoint3");
@@ -137,13 +137,13 @@ public class sceneManager : MonoBehaviour
 				nextPointName = (GameObject)Instantiate (prefab, NextPoint.transform.position, NextPoint.transform.rotation);
 		        nextPointName.name = "heli8";
 		        sceneNumber = 8;
-		        LevelGUI.var = -1;
+		        LevelGUI.selectedLevel = -1;
 			
 		}
 		
 		
 		
-		if(LevelGUI.var == 9)
+		if(LevelGUI.selectedLevel == 9)
 		{
 			playerIns = GameObject.Find("playerPoint1");
 			player1.transform.position = playerIns.transform.position;
@@ -152,24 +152,24 @@ public class sceneManager : MonoBehaviour
 				nextPointName = (GameObject)Instantiate (prefab, NextPoint.transform.position, NextPoint.transform.rotation);
 		        nextPointName.name = "heli9";
 		        sceneNumber = 9;
-		        LevelGUI.var = -1;
+		        LevelGUI.selectedLevel = -1;
 			
 		}
 		
 		
 		
-		if(LevelGUI.var == 10)
+		if(LevelGUI.selectedLevel == 10)
 		{
 			
 			NextPoint = GameObject.Find(nextPointname + 10);
 				nextPointName = (GameObject)Instantiate (prefab, NextPoint.transform.position, NextPoint.transform.rotation);
 		        nextPointName.name = "heli10";
 		        sceneNumber = 10;
-		        LevelGUI.var = -1;
+		        LevelGUI.selectedLevel = -1;
 			
 		}
 		
-		if(LevelGUI.var == 11)
+		if(LevelGUI.selectedLevel == 11)
 		{
 			playerIns = GameObject.Find("playerPoint5");
 			player1.transform.position = playerIns.transform.position;
@@ -183,12 +183,12 @@ public class sceneManager : MonoBehaviour
 		        nextPointName.name = "heli8";
 		        arrowDisble.SetActive(false);
 		        sceneNumber = 11;
-		        LevelGUI.var = -1;
+		        LevelGUI.selectedLevel = -1;
 					
 			
 		}
 		
-		if(LevelGUI.var == 12)
+		if(LevelGUI.selectedLevel == 12)
 		{
 			playerIns = GameObject.Find("playerPoint2");
 			player1.transform.position = playerIns.transform.position;
@@ -203,7 +203,7 @@ public class sceneManager : MonoBehaviour
 		        nextPointName.name = "heli3";
 		        arrowDisble.SetActive(false);
 		        sceneNumber = 12;
-		        LevelGUI.var = -1;
+		        LevelGUI.selectedLevel = -1;
 					
 			
 		}
