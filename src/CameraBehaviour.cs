@@ -29,8 +29,7 @@ public class CameraBehaviour : MonoBehaviour {
 		Vector3 desiredPosition = player.transform.position + offset;
 		// Lerp clamps its factor, so when deltaTime * damping reaches 1 the camera snaps onto the
 		// target position.
-		Vector3 position = Vector3.Lerp( transform.position, desiredPosition, Time.deltaTime * damping );
-		transform.position = position;
+		transform.position = Vector3.Lerp( transform.position, desiredPosition, Time.deltaTime * damping );
 		transform.LookAt( player.transform );
 		
 	}

@@ -114,14 +114,14 @@ public class movementJet : MonoBehaviour
 		audio.Play();
 		audio.loop = false;
 		}
-	    GameObject explose = Instantiate(explosion,transform.position, Quaternion.identity) as GameObject;
+	    GameObject explosionClone = Instantiate(explosion,transform.position, Quaternion.identity) as GameObject;
 			
 	    
 	    GameOverGUI.gameOverCheck = true;
 	    
 		// Removes the craft after 5 s and the explosion after 10 s.
 		Destroy(gameObject,5);
-		Destroy(explose,10);
+		Destroy(explosionClone,10);
 		}
 		
 	  else  if(other.transform.tag == "heliLanding")

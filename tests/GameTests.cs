@@ -6,7 +6,7 @@ using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-/// <summary>The jobs of PLAN.md, run through the example's own scenes and commands.</summary>
+/// <summary>The game's tasks, run through the example's own scenes and commands.</summary>
 public class GameTests
 {
 	StringWriter output;
